@@ -612,6 +612,7 @@ namespace Calbevex.ExtApp
          }
          go._path = _path;
          go._recordVersion = _recordVersion;
+         go._dbVersion = _dbVersion;
 
          return go;
       }

@@ -72,6 +72,7 @@ namespace Calbevex.ExtApp.Tests
          original.Version = "V1";
          original.Comment = "line 1\r\n\tline 2";
          original.Value = new byte[] { 0xAB, 0xCD };
+         original.DatabaseVersion = 3;
 
          GeneralObject copy = original.Clone();
          original.Value[0] = 0;
@@ -79,6 +80,7 @@ namespace Calbevex.ExtApp.Tests
          Assert.Null(copy.Number);
          Assert.Equal("GEN", copy.Generator);
          Assert.Equal(original.Comment, copy.Comment);
+         Assert.Equal(3, copy.DatabaseVersion);
          Assert.Equal(new byte[] { 0xAB, 0xCD }, copy.Value);
          Assert.Contains("value=[2 bytes]", copy.ToString());
          Assert.Contains("value=[ABCD]", copy.ToMaskedString(false));
