@@ -1103,7 +1103,7 @@ namespace Calbevex.ExtApp
          uint ival = (uint)value;
          for (int i = byteCount - 1; i >= 0; i--)
          {
-            result[i] = (byte)(ival & (uint)0x000000FF);
+            result[i] = (byte)(ival & 0x000000FF);
             ival = ival >> 8;
          }
 
@@ -1135,7 +1135,7 @@ namespace Calbevex.ExtApp
       private static byte HexCharsToByte(char upper, char lower)
       {
          byte b = (byte)(HexCharToNibble(upper) << 4);
-         b += (byte)HexCharToNibble(lower);
+         b += HexCharToNibble(lower);
          return b;
       }
 
